@@ -76,7 +76,7 @@ namespace Zalvodor.UserControls
             {
                 FileName = _viewModel.ReportSaveName,
                 DefaultExt = "pdf",
-                Filter = Resources.Common_FileFilter_TextDocuments + @" (.pdf)|*.pdf"
+                Filter = Properties.Resources.Common_FileFilter_TextDocuments + @" (.pdf)|*.pdf"
             };
             // ShowDialog returns a nullable bool; false means the user cancelled, and the method
             // returns without writing anything.
@@ -96,7 +96,7 @@ namespace Zalvodor.UserControls
             }
             catch (System.IO.IOException ex)
             {
-                ErrorHandler.ShowError(string.Format(Resources.Common_UnableToSaveReport, ex.Message));
+                ErrorHandler.ShowError(string.Format(Properties.Resources.Common_UnableToSaveReport, ex.Message));
             }
             catch (Exception ex)
             {
