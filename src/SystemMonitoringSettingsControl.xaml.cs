@@ -15,22 +15,21 @@ namespace Zalvodor.UserControls
         public SystemMonitoringSettingsControl()
         {
             InitializeComponent();
-            // The handler is attached on every Loaded event, so a control that is loaded again
-            // gains another subscription.
+            // Loaded fires each time the control is loaded again; it only takes the view model.
             Loaded += OnLoaded;
-        }
-
-        private void OnLoaded(object sender, RoutedEventArgs routedEventArgs)
-        {
-            _viewModel = (VlocitySettingsViewModel) DataContext;
             // Hyperlink does not open its NavigateUri on its own outside a navigation host.
             // Handling RequestNavigate opens the URL from the view model and marks the event
-            // handled.
+            // handled. It is subscribed once here, so each click opens the page once.
             hyperLinkControl.RequestNavigate += (o, args) =>
             {
                 Navigate(_viewModel.TelemetryPrivacyUrl);
                 args.Handled = true;
             };
+        }
+
+        private void OnLoaded(object sender, RoutedEventArgs routedEventArgs)
+        {
+            _viewModel = (VlocitySettingsViewModel) DataContext;
         }
 
         private static void Navigate(string uri)

@@ -15,6 +15,26 @@ namespace Zalvodor.ViewModels
         public string TelemetryPrivacyUrl { get; set; }
 
         /// <summary>
+        /// Whether system monitoring is on.
+        /// </summary>
+        public bool SystemMonitoringEnabled { get; set; }
+
+        /// <summary>
+        /// The opposite of SystemMonitoringEnabled, for the radio button that turns monitoring off.
+        /// </summary>
+        public bool SystemMonitoringDisabled
+        {
+            get
+            {
+                return !SystemMonitoringEnabled;
+            }
+            set
+            {
+                SystemMonitoringEnabled = !value;
+            }
+        }
+
+        /// <summary>
         /// Raised by Activate, each time the settings are shown again.
         /// </summary>
         public event Action Activated;
