@@ -63,6 +63,10 @@ namespace Zalvodor.Reports
                 }
                 rowGroup.Rows[0].FontWeight = FontWeights.Bold;
                 var table = new Table { FontSize = block.FontSize };
+                foreach (var header in block.Rows[0])
+                {
+                    table.Columns.Add(new TableColumn());
+                }
                 table.RowGroups.Add(rowGroup);
                 document.Blocks.Add(table);
             }
@@ -81,7 +85,7 @@ namespace Zalvodor.Reports
             double width = 0, bottom = 0, y = 0;
 
             // Moves y down by height, first starting a new page when the line would not fit.
-            Action<double> nextLine = height =>
+            void NextLine(double height)
             {
                 if (graphics == null || y + height > bottom)
                 {
@@ -93,7 +97,7 @@ namespace Zalvodor.Reports
                     y = PageMargin;
                 }
                 y += height;
-            };
+            }
 
             foreach (var block in BuildContent(name, dataSources, parameters))
             {
@@ -101,14 +105,14 @@ namespace Zalvodor.Reports
                 var lineHeight = font.GetHeight() * 1.2;
                 foreach (var cells in block.Rows ?? new List<string[]> { new[] { block.Text } })
                 {
-                    nextLine(lineHeight);
+                    NextLine(lineHeight);
                     var cellWidth = width / cells.Length;
                     for (var i = 0; i < cells.Length; i++)
                     {
                         graphics.DrawString(cells[i], font, XBrushes.Black, PageMargin + i * cellWidth, y, XStringFormats.BottomLeft);
                     }
                 }
-                nextLine(lineHeight / 2);
+                NextLine(lineHeight / 2);
             }
             graphics?.Dispose();
             document.Save(fileName);
