@@ -100,8 +100,9 @@ namespace Zalvodor.UserControls
             }
             catch (Exception ex)
             {
-                // Any other failure is only logged, and no message is shown.
+                // Any other failure is logged as well as shown, so the user knows no report was saved.
                 LogHelper.Log(ex, $"Failed to save the report \"{_viewModel.ReportName}\" to file \"{fileName}\"");
+                ErrorHandler.ShowError(string.Format(Properties.Resources.Common_UnableToSaveReport, ex.Message));
             }
             finally
             {
