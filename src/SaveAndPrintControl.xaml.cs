@@ -20,12 +20,12 @@ namespace Zalvodor.UserControls
             );
 
         /// <summary>
-        /// Routes changes that come through the dependency property, such as bindings and styles,
-        /// through the Enabled setter so the buttons follow them too.
+        /// Applies changes that come through the dependency property, such as bindings and styles,
+        /// to both buttons too, without setting a local value that would replace the binding or style.
         /// </summary>
         private static void PropertyChangedCallback(DependencyObject sender, DependencyPropertyChangedEventArgs args)
         {
-            ((SaveAndPrintControl)sender).Enabled = (bool)args.NewValue;
+            ((SaveAndPrintControl)sender).SetEnabled((bool)args.NewValue);
         }
 
         /// <summary>
