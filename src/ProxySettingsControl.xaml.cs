@@ -13,6 +13,7 @@ namespace Zalvodor.UserControls
         {
             InitializeComponent();
             Loaded += OnLoaded;
+            Unloaded += OnUnloaded;
         }
 
         private void OnLoaded(object sender, RoutedEventArgs routedEventArgs)
@@ -36,6 +37,20 @@ namespace Zalvodor.UserControls
             // Fills the box after hooking PasswordChanged, so this assignment writes the same
             // value back to the view model.
             ProxyPasswordBox.Password = _viewModel.ProxyPassword;
+        }
+
+        /// <summary>
+        /// Removes the handlers that OnLoaded adds, so a later Loaded does not add them twice and the
+        /// view model does not keep a discarded control alive.
+        /// </summary>
+        private void OnUnloaded(object sender, RoutedEventArgs routedEventArgs)
+        {
+            // OnLoaded returns before subscribing in the designer, leaving no view model.
+            if (_viewModel == null)
+                return;
+
+            _viewModel.Activated -= ViewModelOnActivated;
+            ProxyPasswordBox.PasswordChanged -= ProxyPasswordBoxPasswordChanged;
         }
 
         /// <summary>
