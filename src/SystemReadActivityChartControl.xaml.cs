@@ -45,14 +45,14 @@ namespace Zalvodor.UserControls
         {
             // The fill uses the same brush as the outline, so each area is drawn as one solid
             // colour.
-            AreaChartSeries2D cachedReadSeries = new AreaChartSeries2D()
+            AreaChartSeries2D noncachedReadSeries = new AreaChartSeries2D()
             {
                 StrokeThickness = 1,
                 Color = _ioFromDiskColor,
                 FillColor = _ioFromDiskColor
             };
             
-            AreaChartSeries2D noncachedReadSeries = new AreaChartSeries2D()
+            AreaChartSeries2D cachedReadSeries = new AreaChartSeries2D()
             {
                 StrokeThickness = 1,
                 Color = _ioFromCacheColor,
@@ -63,8 +63,8 @@ namespace Zalvodor.UserControls
             chartControl.ChartSeriesConfig.Clear();
             //Note that the order matters here. Cached reads (IoFromCache) are drawn on
             //top of non-cached reads (IoFromDisk).
-            chartControl.ChartSeriesConfig.Add(cachedReadSeries);
             chartControl.ChartSeriesConfig.Add(noncachedReadSeries);
+            chartControl.ChartSeriesConfig.Add(cachedReadSeries);
 
             // One empty series for each configured series, keeping the data list the same length
             // as the config list. Each is constructed with 24.
