@@ -80,8 +80,7 @@ namespace Zalvodor.UserControls
             };
             // ShowDialog returns a nullable bool; false means the user cancelled, and the method
             // returns without writing anything.
-            var dialogShown = saveFileDialog.ShowDialog();
-            if (!dialogShown.Value)
+            if (!saveFileDialog.ShowDialog().Value)
                 return;
 
             var fileName = saveFileDialog.FileName;
